@@ -69,16 +69,14 @@ namespace Com.SampleApp.Module.HelloWorld.ViewModels
         /// </summary>
         public void SubmitExecute(object obj)
         {
-            var showMessageBoxEvent = EventAggregator.GetEvent<MessageBoxEvent>();
-            MessageBoxEventArgs messageBoxEventArgs = new MessageBoxEventArgs
+            EventAggregator.GetEvent<MessageBoxEvent>().Publish(new MessageBoxEventArgs
             {
                 Title = "Question",
                 CallbackAction = ResponseCallback,
                 IsModalMessage = true,
                 Message = "Data will be submitted to the order management system.\r\nDo you want to continue?",
                 MessageType = MessageType.Question
-            };
-            showMessageBoxEvent.Publish(messageBoxEventArgs);
+            });
         }
         /// <summary>
         /// Follow-up messages pass a null callback, so answering them ends the exchange without
@@ -89,31 +87,27 @@ namespace Com.SampleApp.Module.HelloWorld.ViewModels
             // A true answer only reports success; no data is sent from this method.
             if (confirmed)
             {
-                var showMessageBoxEvent = EventAggregator.GetEvent<MessageBoxEvent>();
-                MessageBoxEventArgs messageBoxEventArgs = new MessageBoxEventArgs
+                EventAggregator.GetEvent<MessageBoxEvent>().Publish(new MessageBoxEventArgs
                 {
                     Title = "Response",
                     CallbackAction = null,
                     IsModalMessage = true,
                     Message = "Data submitted successfully!",
                     MessageType = MessageType.Info
-                };
-                showMessageBoxEvent.Publish(messageBoxEventArgs);
+                });
             }
             else
             {
                 // Any answer other than confirmation is reported as a cancellation, shown with the
                 // error message type.
-                var showMessageBoxEvent = EventAggregator.GetEvent<MessageBoxEvent>();
-                MessageBoxEventArgs messageBoxEventArgs = new MessageBoxEventArgs
+                EventAggregator.GetEvent<MessageBoxEvent>().Publish(new MessageBoxEventArgs
                 {
                     Title = "Response",
                     CallbackAction = null,
                     IsModalMessage = true,
                     Message = "Submission cancelled!",
                     MessageType = MessageType.Error
-                };
-                showMessageBoxEvent.Publish(messageBoxEventArgs);
+                });
             }
         }
     }
